@@ -147,7 +147,7 @@ namespace PELROTIX
         /// Only instance variables can be assigned through an object. Class functions are never
         /// replaced, and nothing is created on the object when the name is absent.
         /// </summary>
-        private PELROTIXValue LookupAndSetInObject( PELROTIXObject obj, string strVarName, PELROTIXValue val )
+        public PELROTIXValue LookupAndSetInObject( PELROTIXObject obj, string strVarName, PELROTIXValue val )
         {
             if( obj.m_instanceVars.ContainsKey( strVarName ) ) // lookup instanceVars first
             {

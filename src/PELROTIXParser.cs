@@ -198,14 +198,14 @@ namespace PELROTIX {
       // The column is shown one-based, one more than the zero-based value stored in SrcPos.
       Console.WriteLine("Parse error at {0}({1}, {2}), token '{3}': ", 
         m_strFileName, e.Line, e.CharPositionInLine + 1, e.Token.Text);
-      // expecting is a token type and indexes tokenNames directly.
+      // Expecting is a token type and indexes tokenNames directly.
       if (e is MismatchedTokenException)
       {
         MismatchedTokenException m = (MismatchedTokenException)e;
         Console.WriteLine(
           "Unexpected token '{0}', expecting '{1}'", 
           m.Token.Text, 
-          TokenNames[m.expecting]);
+          TokenNames[m.Expecting]);
       }
       if (e is MismatchedSetException)
       {
@@ -274,11 +274,11 @@ namespace PELROTIX {
     	        case 1 :
     	            {
     	            	// PushFollow records which tokens may follow the sub-rule, for the
-    	            	// runtime's error recovery. The followingStackPointer_-- after the call
+    	            	// runtime's error recovery. The state._fsp-- after the call
     	            	// must stay paired with it, or the follow stack drifts.
     	            	PushFollow(FOLLOW_literal_in_atom72);
     	            	lt = literal();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
     	             value = lt; 
     	            }
@@ -298,7 +298,7 @@ namespace PELROTIX {
     	            	Match(input,LPAREN,FOLLOW_LPAREN_in_atom96); 
     	            	PushFollow(FOLLOW_expression_in_atom102);
     	            	eee = expression();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
     	             // Parentheses leave no node of their own; the inner expression is returned.
     	             // So "(a + b)" and "a + b" build the same tree, and grouping shows only in
@@ -343,7 +343,7 @@ namespace PELROTIX {
     	    {
     	    	PushFollow(FOLLOW_atom_in_primary123);
     	    	at = atom();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
     	    	 // The atom is the first target. Each trailer wraps the current value, so later
     	    	 // trailers apply to the result of earlier ones.
@@ -366,7 +366,7 @@ namespace PELROTIX {
     			    {
     			    	PushFollow(FOLLOW_trailer_in_primary140);
     			    	tt = trailer();
-    			    	followingStackPointer_--;
+    			    	state._fsp--;
 
 
     			    	   switch(tt.m_type)
@@ -487,7 +487,7 @@ namespace PELROTIX {
     	            	        {
     	            	        	PushFollow(FOLLOW_expression_list_in_trailer177);
     	            	        	el = expression_list();
-    	            	        	followingStackPointer_--;
+    	            	        	state._fsp--;
 
     	            	        	value.m_contents = el;
     	            	        }
@@ -504,7 +504,7 @@ namespace PELROTIX {
     	            	Match(input,LBRACK,FOLLOW_LBRACK_in_trailer188); 
     	            	PushFollow(FOLLOW_expression_in_trailer194);
     	            	e = expression();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	           	  // Positioned at the '[' rather than at the index expression.
@@ -563,7 +563,7 @@ namespace PELROTIX {
     	    {
     	    	PushFollow(FOLLOW_expression_in_expression_list227);
     	    	e1 = expression();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
 
     	    	 
@@ -589,7 +589,7 @@ namespace PELROTIX {
     			    	Match(input,TOK_COMMA,FOLLOW_TOK_COMMA_in_expression_list236); 
     			    	PushFollow(FOLLOW_expression_in_expression_list240);
     			    	e2 = expression();
-    			    	followingStackPointer_--;
+    			    	state._fsp--;
 
 
     			    	  value.Add(e2);
@@ -679,7 +679,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_primary_in_u_expr262);
     	            	p1 = primary();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	    value = p1;
@@ -692,7 +692,7 @@ namespace PELROTIX {
     	            	Match(input,TOK_MINUS,FOLLOW_TOK_MINUS_in_u_expr271); 
     	            	PushFollow(FOLLOW_u_expr_in_u_expr277);
     	            	u1 = u_expr();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	  // A prefix operator carries its single operand as a one-element argument
@@ -710,7 +710,7 @@ namespace PELROTIX {
     	            	Match(input,TOK_PLUS,FOLLOW_TOK_PLUS_in_u_expr288); 
     	            	PushFollow(FOLLOW_u_expr_in_u_expr294);
     	            	u2 = u_expr();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	  ArrayList argsPlus = new ArrayList();
@@ -762,7 +762,7 @@ namespace PELROTIX {
     	    {
     	    	PushFollow(FOLLOW_u_expr_in_m_expr317);
     	    	u1 = u_expr();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
 
     	    	  value = u1;
@@ -840,7 +840,7 @@ namespace PELROTIX {
     			    	 SrcPos location = MakeSrcPos(ttt); 
     			    	PushFollow(FOLLOW_u_expr_in_m_expr354);
     			    	u = u_expr();
-    			    	followingStackPointer_--;
+    			    	state._fsp--;
 
 
     			    	    // The tree built so far becomes the left operand, which makes the
@@ -903,7 +903,7 @@ namespace PELROTIX {
     	    {
     	    	PushFollow(FOLLOW_m_expr_in_a_expr380);
     	    	m1 = m_expr();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
 
     	    	  value = m1;
@@ -964,7 +964,7 @@ namespace PELROTIX {
     			    	 SrcPos location = MakeSrcPos(ttt); 
     			    	PushFollow(FOLLOW_m_expr_in_a_expr409);
     			    	m = m_expr();
-    			    	followingStackPointer_--;
+    			    	state._fsp--;
 
 
     			    	    // The same left fold as in m_expr: the accumulated tree is the left
@@ -1027,7 +1027,7 @@ namespace PELROTIX {
     	    {
     	    	PushFollow(FOLLOW_a_expr_in_comparison433);
     	    	a1 = a_expr();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
 
     	    	  value = a1;
@@ -1047,12 +1047,12 @@ namespace PELROTIX {
     	    	        {
     	    	        	PushFollow(FOLLOW_comp_operator_in_comparison446);
     	    	        	op = comp_operator();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
     	    	        	ofk = op;
     	    	        	PushFollow(FOLLOW_a_expr_in_comparison458);
     	    	        	a2 = a_expr();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
 
     	    	        	    ArrayList args = new ArrayList();
@@ -1236,7 +1236,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_comparison_in_not_test540);
     	            	c = comparison();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	     value = c;
@@ -1251,7 +1251,7 @@ namespace PELROTIX {
     	            	 SrcPos pos = MakeSrcPos(i); 
     	            	PushFollow(FOLLOW_not_test_in_not_test559);
     	            	nt = not_test();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	    ArrayList args = new ArrayList();
@@ -1297,7 +1297,7 @@ namespace PELROTIX {
     	    {
     	    	PushFollow(FOLLOW_not_test_in_and_test583);
     	    	n1 = not_test();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
 
     	    	   value = n1; 
@@ -1323,7 +1323,7 @@ namespace PELROTIX {
     			    	 SrcPos pos = MakeSrcPos(i); 
     			    	PushFollow(FOLLOW_not_test_in_and_test603);
     			    	n2 = not_test();
-    			    	followingStackPointer_--;
+    			    	state._fsp--;
 
 
     			    	    ArrayList args = new ArrayList();
@@ -1380,7 +1380,7 @@ namespace PELROTIX {
     	    {
     	    	PushFollow(FOLLOW_and_test_in_or_test629);
     	    	a1 = and_test();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
 
     	    	   value = a1; 
@@ -1404,7 +1404,7 @@ namespace PELROTIX {
     			    	 SrcPos pos = MakeSrcPos(i); 
     			    	PushFollow(FOLLOW_and_test_in_or_test649);
     			    	a2 = and_test();
-    			    	followingStackPointer_--;
+    			    	state._fsp--;
 
 
     			    	    ArrayList args = new ArrayList();
@@ -1458,7 +1458,7 @@ namespace PELROTIX {
     	    {
     	    	PushFollow(FOLLOW_or_test_in_expression671);
     	    	o1 = or_test();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
 
     	    	  value = o1;
@@ -1496,7 +1496,7 @@ namespace PELROTIX {
     	    {
     	    	PushFollow(FOLLOW_include_directive_in_directive_stmt690);
     	    	id = include_directive();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
 
     	    	  value = id;
@@ -1655,7 +1655,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_expression_stmt_in_simple_stmt743);
     	            	es = expression_stmt();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	    value = es;
@@ -1666,7 +1666,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_return_stmt_in_simple_stmt755);
     	            	rs = return_stmt();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	    value = rs;
@@ -1677,7 +1677,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_break_stmt_in_simple_stmt766);
     	            	bs = break_stmt();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	    value = bs;
@@ -1688,7 +1688,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_continue_stmt_in_simple_stmt777);
     	            	cont_s = continue_stmt();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	    value = cont_s;
@@ -1733,7 +1733,7 @@ namespace PELROTIX {
     	    {
     	    	PushFollow(FOLLOW_expression_in_expression_stmt799);
     	    	es1 = expression();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
 
     	    	    // A plain expression statement, replaced below if an '=' follows.
@@ -1756,7 +1756,7 @@ namespace PELROTIX {
     	    	        	 SrcPos pos = MakeSrcPos(ii);
     	    	        	PushFollow(FOLLOW_expression_in_expression_stmt808);
     	    	        	es2 = expression();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
 
     	    	        	    // The left side is taken back out of the statement just built from
@@ -1802,7 +1802,7 @@ namespace PELROTIX {
     	    {
     	    	PushFollow(FOLLOW_primary_in_target833);
     	    	p1 = primary();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
 
     	    	  value = p1;
@@ -1861,7 +1861,7 @@ namespace PELROTIX {
     	    	        {
     	    	        	PushFollow(FOLLOW_expression_in_return_stmt860);
     	    	        	re = expression();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
     	    	        	 retStmt.Contents = re; 
     	    	        }
@@ -2018,7 +2018,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_if_stmt_in_compound_stmt916);
     	            	if_s = if_stmt();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	    value = if_s;  
@@ -2029,7 +2029,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_while_stmt_in_compound_stmt927);
     	            	w_st = while_stmt();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	    value = w_st;  
@@ -2040,7 +2040,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_for_stmt_in_compound_stmt937);
     	            	f_st = for_stmt();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	    value = f_st;  
@@ -2051,7 +2051,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_func_declaration_in_compound_stmt947);
     	            	fun_def_st = func_declaration();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	    value = fun_def_st;  
@@ -2062,7 +2062,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_class_declaration_in_compound_stmt957);
     	            	cls_def_st = class_declaration();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
 
     	            	    value = cls_def_st;  
@@ -2131,7 +2131,7 @@ namespace PELROTIX {
     	    	        {
     	    	        	PushFollow(FOLLOW_simple_stmt_in_statement978);
     	    	        	sim_stmt = simple_stmt();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
 
     	    	        	      value = sim_stmt;
@@ -2142,7 +2142,7 @@ namespace PELROTIX {
     	    	        {
     	    	        	PushFollow(FOLLOW_compound_stmt_in_statement987);
     	    	        	comp_stmt = compound_stmt();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
 
     	    	        	      value = comp_stmt;
@@ -2212,7 +2212,7 @@ namespace PELROTIX {
     			    {
     			    	PushFollow(FOLLOW_statement_in_statement_list1010);
     			    	stm = statement();
-    			    	followingStackPointer_--;
+    			    	state._fsp--;
 
     			    	 value.AddLast(stm); 
     			    }
@@ -2279,7 +2279,7 @@ namespace PELROTIX {
     	    	 pos = MakeSrcPos(TOK_KW_IF17);
     	    	PushFollow(FOLLOW_expression_in_if_stmt1036);
     	    	expr = expression();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
     	    	  ifStmt.m_expr = expr;
     	    	Match(input,TOK_KW_THEN,FOLLOW_TOK_KW_THEN_in_if_stmt1042); 
@@ -2298,7 +2298,7 @@ namespace PELROTIX {
     	    	        {
     	    	        	PushFollow(FOLLOW_statement_list_in_if_stmt1049);
     	    	        	stl = statement_list();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
     	    	        	 ifStmt.m_trueBranch = stl; 
     	    	        }
@@ -2332,7 +2332,7 @@ namespace PELROTIX {
     	    	            {
     	    	            	PushFollow(FOLLOW_end_stmt_in_if_stmt1057);
     	    	            	end_stmt();
-    	    	            	followingStackPointer_--;
+    	    	            	state._fsp--;
 
 
     	    	            }
@@ -2354,7 +2354,7 @@ namespace PELROTIX {
     	    	            		        {
     	    	            		        	PushFollow(FOLLOW_statement_list_in_if_stmt1067);
     	    	            		        	fstmtl = statement_list();
-    	    	            		        	followingStackPointer_--;
+    	    	            		        	state._fsp--;
 
     	    	            		        	 ifStmt.m_falseBranch = fstmtl; 
     	    	            		        }
@@ -2364,7 +2364,7 @@ namespace PELROTIX {
 
     	    	            		PushFollow(FOLLOW_end_stmt_in_if_stmt1072);
     	    	            		end_stmt();
-    	    	            		followingStackPointer_--;
+    	    	            		state._fsp--;
 
 
     	    	            	}
@@ -2421,7 +2421,7 @@ namespace PELROTIX {
     	    	 pos = MakeSrcPos(TOK_KW_WHILE18); 
     	    	PushFollow(FOLLOW_expression_in_while_stmt1108);
     	    	expr = expression();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
     	    	 whStmt.m_expr = expr; 
     	    	Match(input,TOK_KW_THEN,FOLLOW_TOK_KW_THEN_in_while_stmt1112); 
@@ -2438,7 +2438,7 @@ namespace PELROTIX {
     	    	        {
     	    	        	PushFollow(FOLLOW_statement_list_in_while_stmt1122);
     	    	        	stl = statement_list();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
     	    	        	 whStmt.m_stmtList = stl; 
     	    	        }
@@ -2448,7 +2448,7 @@ namespace PELROTIX {
 
     	    	PushFollow(FOLLOW_end_stmt_in_while_stmt1130);
     	    	end_stmt();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
     	    	 // Built only after "end" is matched. An error earlier returns null.
     	    	 value = new Stmt(whStmt, pos); 
@@ -2496,14 +2496,14 @@ namespace PELROTIX {
     	    	 pos = MakeSrcPos(TOK_KW_FOR19); 
     	    	PushFollow(FOLLOW_expression_stmt_in_for_stmt1159);
     	    	asg = expression_stmt();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
     	    	 // Holds the whole statement node, whether or not it is an assignment.
     	    	 forStmt.m_assignment = asg;
     	    	Match(input,TOK_KW_TO,FOLLOW_TOK_KW_TO_in_for_stmt1165); 
     	    	PushFollow(FOLLOW_expression_in_for_stmt1174);
     	    	expr = expression();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
     	    	 // The limit expression that follows "to".
     	    	 forStmt.m_expr = expr; 
@@ -2521,7 +2521,7 @@ namespace PELROTIX {
     	    	        {
     	    	        	PushFollow(FOLLOW_statement_list_in_for_stmt1190);
     	    	        	stl = statement_list();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
     	    	        	 forStmt.m_stmtList = stl; 
     	    	        }
@@ -2531,7 +2531,7 @@ namespace PELROTIX {
 
     	    	PushFollow(FOLLOW_end_stmt_in_for_stmt1198);
     	    	end_stmt();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
     	    	 value = new Stmt(forStmt, pos); 
     	    }
@@ -2594,7 +2594,7 @@ namespace PELROTIX {
     	    	        {
     	    	        	PushFollow(FOLLOW_parameter_list_in_func_declaration1235);
     	    	        	plist = parameter_list();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
     	    	        	 funDecl.m_paramList = plist; 
     	    	        }
@@ -2616,7 +2616,7 @@ namespace PELROTIX {
     	    	        {
     	    	        	PushFollow(FOLLOW_statement_list_in_func_declaration1250);
     	    	        	stl = statement_list();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
     	    	        	funDecl.m_stmtList = stl;
     	    	        }
@@ -2626,7 +2626,7 @@ namespace PELROTIX {
 
     	    	PushFollow(FOLLOW_end_stmt_in_func_declaration1257);
     	    	end_stmt();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
           	  	// Positioned at the "function" keyword, not at the name.
           	  	value = new Stmt(funDecl, pos);
@@ -2758,7 +2758,7 @@ namespace PELROTIX {
     	    	        {
     	    	        	PushFollow(FOLLOW_inheritance_in_class_declaration1320);
     	    	        	inheritList = inheritance();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
     	    	        	 clDecl.m_inheritanceList = inheritList; 
     	    	        }
@@ -2779,7 +2779,7 @@ namespace PELROTIX {
     	    	        {
     	    	        	PushFollow(FOLLOW_statement_list_in_class_declaration1333);
     	    	        	stl = statement_list();
-    	    	        	followingStackPointer_--;
+    	    	        	state._fsp--;
 
     	    	        	 clDecl.m_stmtList = stl; 
     	    	        }
@@ -2789,7 +2789,7 @@ namespace PELROTIX {
 
     	    	PushFollow(FOLLOW_end_stmt_in_class_declaration1341);
     	    	end_stmt();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
 
     	          // Positioned at the "class" keyword, not at the name.
@@ -2898,7 +2898,7 @@ namespace PELROTIX {
     	    	Match(input,LBRACE,FOLLOW_LBRACE_in_inheritance1389); 
     	    	PushFollow(FOLLOW_class_name_list_in_inheritance1395);
     	    	cnl = class_name_list();
-    	    	followingStackPointer_--;
+    	    	state._fsp--;
 
     	    	 value = cnl; 
     	    	Match(input,RBRACE,FOLLOW_RBRACE_in_inheritance1398); 
@@ -2956,7 +2956,7 @@ namespace PELROTIX {
     			    {
     			    	PushFollow(FOLLOW_directive_stmt_in_file_input1417);
     			    	ds = directive_stmt();
-    			    	followingStackPointer_--;
+    			    	state._fsp--;
 
     			    	 value.AddLast(ds);
     			    }
@@ -2988,7 +2988,7 @@ namespace PELROTIX {
     			    {
     			    	PushFollow(FOLLOW_statement_in_file_input1430);
     			    	stm = statement();
-    			    	followingStackPointer_--;
+    			    	state._fsp--;
 
     			    	 value.AddLast(stm);
     			    }
@@ -3069,7 +3069,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_int_literal_in_literal1452);
     	            	litr = int_literal();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
     	            	 value = litr; 
     	            }
@@ -3078,7 +3078,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_double_literal_in_literal1458);
     	            	litr = double_literal();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
     	            	 value = litr; 
     	            }
@@ -3087,7 +3087,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_string_literal_in_literal1464);
     	            	litr = string_literal();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
     	            	 value = litr; 
     	            }
@@ -3096,7 +3096,7 @@ namespace PELROTIX {
     	            {
     	            	PushFollow(FOLLOW_char_literal_in_literal1470);
     	            	litr = char_literal();
-    	            	followingStackPointer_--;
+    	            	state._fsp--;
 
     	            	 value = litr; 
     	            }
