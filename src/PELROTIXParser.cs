@@ -369,7 +369,7 @@ namespace PELROTIX {
     			    	state._fsp--;
 
 
-    			    	   switch(tt.m_type)
+    			    	   if (tt != null) switch(tt.m_type)
     			    	   {
     			    	   case TrailerType.AttributeRef:
     			    	     // The node takes the trailer's position (the '(', the '[' or the
@@ -1061,7 +1061,7 @@ namespace PELROTIX {
     	    	        	    // Unlike the other binary nodes, this one takes the right
     	    	        	    // operand's position, not the operator's. In "x >= 10" it points
     	    	        	    // at "10".
-    	    	        	    value = new Expr(new ExprOperator(OperatorFixKind.InFix, ofk, args), a2.Pos);
+    	    	        	    if (a2 != null) value = new Expr(new ExprOperator(OperatorFixKind.InFix, ofk, args), a2.Pos);
     	    	        	   
     	    	        }
     	    	        break;
@@ -3131,11 +3131,12 @@ namespace PELROTIX {
     	{
     	    {
     	    	INT_LITERAL22 = input.LT(1);
+    	    	 // A value outside the Int32 range, such as 2147483648, is reported at the literal,
+    	    	 // which is still the next token, as a syntax error.
+    	    	 int n;
+    	    	 if (!Int32.TryParse(INT_LITERAL22.Text, out n)) throw new RecognitionException(input);
     	    	Match(input,INT_LITERAL,FOLLOW_INT_LITERAL_in_int_literal1486); 
-    	    	 // Any value outside the Int32 range, such as 2147483648 (one more than
-    	    	 // Int32.MaxValue, 2147483647), makes Int32.Parse throw OverflowException. That is
-    	    	 // not a RecognitionException, so it is not caught here and leaves the parser.
-    	    	 value = new Expr( Int32.Parse(INT_LITERAL22.Text), MakeSrcPos(INT_LITERAL22)); 
+    	    	 value = new Expr( n, MakeSrcPos(INT_LITERAL22)); 
     	    }
 
     	}

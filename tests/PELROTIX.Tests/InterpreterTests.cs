@@ -115,6 +115,18 @@ namespace PELROTIX.Tests
             Assert.DoesNotContain( "1\n", result.Output );
         }
 
+        [Theory]
+        [InlineData( "print(\"ran\");\ny = x < ;", "Parse error at main.px(2, 9), token ';': \n" )]
+        [InlineData( "print(\"ran\");\nb = a.1;", "Parse error at main.px(2, 7), token '1': \nUnexpected token '1', expecting 'IDENTIFIER'\n" )]
+        [InlineData( "print(\"ran\");\nx = 3000000000;", "Parse error at main.px(2, 5), token '3000000000': \n" )]
+        public void ParseErrorsAfterAFailedRuleAreReported( string text, string expected )
+        {
+            var result = Run( text );
+            Assert.Equal( 1, result.ExitCode );
+            Assert.StartsWith( expected, result.Output );
+            Assert.DoesNotContain( "ran", result.Output );
+        }
+
         [Fact]
         public void MissingOrUnreadableFileExitsOne()
         {
