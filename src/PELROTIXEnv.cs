@@ -42,8 +42,14 @@ namespace PELROTIX
                 switch( clsFunc.m_type )
                 {
                     case PELROTIXType.I_FUNC:
-                        ( (IntrinsicFunc)( clsFunc.m_contents ) ).m_this = new PELROTIXValue( PELROTIXType.OBJECT, obj );
-                        break;
+                        {
+                            // A copy bound to this object, so that the class's shared function
+                            // keeps no receiver that a later lookup on another object replaces.
+                            IntrinsicFunc iFunc = (IntrinsicFunc)clsFunc.m_contents;
+                            IntrinsicFunc bound = new IntrinsicFunc( iFunc.m_strName, iFunc.m_call );
+                            bound.m_this = new PELROTIXValue( PELROTIXType.OBJECT, obj );
+                            return ( new PELROTIXValue( PELROTIXType.I_FUNC, bound ) );
+                        }
 
                     case PELROTIXType.N_FUNC:
                         break;
