@@ -64,10 +64,10 @@ namespace PELROTIX
             {
                 // Reached only when the class has no such function. Each parent is searched fully,
                 // including its own parents, before the next one.
-                foreach( PELROTIXValue val in obj.m_parentObjs )
+                foreach( PELROTIXValue parentVal in obj.m_parentObjs )
                 {
-                    PELROTIXObject pcls = (PELROTIXObject)val.m_contents;
-                    PELROTIXValue result = LookupInObject( pcls, strVarName );
+                    PELROTIXObject parentObj = (PELROTIXObject)parentVal.m_contents;
+                    PELROTIXValue result = LookupInObject( parentObj, strVarName );
                     if( result.m_type != PELROTIXType.NOT_FOUND )
                         return ( result );
                 }
@@ -85,9 +85,9 @@ namespace PELROTIX
             // member function support
             if( m_bindings.ContainsKey( "$this" ) )
             {
-                PELROTIXValue worldVal = (PELROTIXValue)m_bindings["$this"];
-                PELROTIXObject cls = (PELROTIXObject)worldVal.m_contents;
-                PELROTIXValue result = LookupInObject( cls, strVarName );
+                PELROTIXValue thisVal = (PELROTIXValue)m_bindings["$this"];
+                PELROTIXObject thisObj = (PELROTIXObject)thisVal.m_contents;
+                PELROTIXValue result = LookupInObject( thisObj, strVarName );
 
                 if( result.m_type != PELROTIXType.NOT_FOUND )
                 {
@@ -162,10 +162,10 @@ namespace PELROTIX
             }
             else
             {
-                foreach( PELROTIXValue pClsVal in obj.m_parentObjs )
+                foreach( PELROTIXValue parentVal in obj.m_parentObjs )
                 {
-                    PELROTIXObject pcls = (PELROTIXObject)pClsVal.m_contents;
-                    PELROTIXValue result = LookupAndSetInObject( pcls, strVarName, val );
+                    PELROTIXObject parentObj = (PELROTIXObject)parentVal.m_contents;
+                    PELROTIXValue result = LookupAndSetInObject( parentObj, strVarName, val );
                     if( result.m_type != PELROTIXType.NOT_FOUND )
                         return ( result );
                 }
@@ -187,9 +187,9 @@ namespace PELROTIX
             // member function support
             if( m_bindings.ContainsKey( "$this" ) )
             {
-                PELROTIXValue clsVal = (PELROTIXValue)m_bindings["$this"];
-                PELROTIXObject cls = (PELROTIXObject)clsVal.m_contents;
-                PELROTIXValue result = LookupAndSetInObject( cls, strVarName, val );
+                PELROTIXValue thisVal = (PELROTIXValue)m_bindings["$this"];
+                PELROTIXObject thisObj = (PELROTIXObject)thisVal.m_contents;
+                PELROTIXValue result = LookupAndSetInObject( thisObj, strVarName, val );
 
                 if( result.m_type != PELROTIXType.NOT_FOUND )
                 {
