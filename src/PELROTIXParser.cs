@@ -207,16 +207,11 @@ namespace PELROTIX {
           m.Token.Text, 
           TokenNames[m.Expecting]);
       }
-      if (e is MismatchedSetException)
-      {
-        MismatchedSetException m = (MismatchedSetException)e;
-      }
 
       // Raised by statement_list when a body that must hold one statement holds none.
       if (e is EarlyExitException)
       {
-        EarlyExitException eee = (EarlyExitException)e;
-        Console.WriteLine("Parse failed: early exit at token {0}", eee.Token.Text);
+        Console.WriteLine("Parse failed: early exit at token {0}", e.Token.Text);
       }
     }
 
@@ -1021,9 +1016,6 @@ namespace PELROTIX {
 		value = default(Expr);
 		try 
     	{
-    	    
-    	    // Placeholder, replaced by the matched operator before the node is built.
-    	    OperatorType ofk = OperatorType.GT;
     	    {
     	    	PushFollow(FOLLOW_a_expr_in_comparison433);
     	    	a1 = a_expr();
@@ -1049,7 +1041,6 @@ namespace PELROTIX {
     	    	        	op = comp_operator();
     	    	        	state._fsp--;
 
-    	    	        	ofk = op;
     	    	        	PushFollow(FOLLOW_a_expr_in_comparison458);
     	    	        	a2 = a_expr();
     	    	        	state._fsp--;
@@ -1061,7 +1052,7 @@ namespace PELROTIX {
     	    	        	    // Unlike the other binary nodes, this one takes the right
     	    	        	    // operand's position, not the operator's. In "x >= 10" it points
     	    	        	    // at "10".
-    	    	        	    if (a2 != null) value = new Expr(new ExprOperator(OperatorFixKind.InFix, ofk, args), a2.Pos);
+    	    	        	    if (a2 != null) value = new Expr(new ExprOperator(OperatorFixKind.InFix, op, args), a2.Pos);
     	    	        	   
     	    	        }
     	    	        break;
@@ -3207,8 +3198,7 @@ namespace PELROTIX {
 
     	    	 // The token text is kept exactly as the lexer delivered it; nothing is unescaped
     	    	 // here.
-    	    	 String strTemp = STRING_LITERAL24.Text; 
-    	    	 value = new Expr(ExprType.LiteralString, strTemp, MakeSrcPos(STRING_LITERAL24)); 
+    	    	 value = new Expr(ExprType.LiteralString, STRING_LITERAL24.Text, MakeSrcPos(STRING_LITERAL24)); 
     	    }
 
     	}
